@@ -1,0 +1,7 @@
+namespace Common.Core {
+    /// <summary>
+    /// The metadata that a storage item carries.
+    /// </summary>
+    public class ItemMetadata {
+    }
+}

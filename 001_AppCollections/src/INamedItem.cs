@@ -1,0 +1,6 @@
+namespace App.Collections {
+    public interface INamedItem {
+        string Name { get; }
+        bool IsActive { get; }
+    }
+}
