@@ -7,7 +7,7 @@ namespace DeviceConfig
     /// </summary>
     public class SyncSession
     {
-        private SyncSessionState sessionState;
+        private App.Collections.SyncStatus sessionState;
         private bool syncCanceled;
         private bool uploadFailed;
         private bool syncTerminatedByWrongHash;
@@ -16,9 +16,9 @@ namespace DeviceConfig
         private uint uploadedItemsCount;
         private uint processingItemNumber;
         private uint totalItemsCount;
-        private string currentProcessedItemName; ItemSectionType currentProcessedSectionType; ulong wrottenBytesCount; ulong remainingBytesToUpload; ulong deviceTotalByteSize; 
+        private string currentProcessedItemName; WelteVio.Media.TracksSectionType currentProcessedSectionType; ulong wrottenBytesCount; ulong remainingBytesToUpload; ulong deviceTotalByteSize; 
         ulong deviceFreeByteSize;
-        private SyncedDataKind syncedDatasType;
+        private WelteVio.Media.TracksSectionType syncedDatasType;
 
 
         private byte[] currentItemArtwork;
@@ -29,10 +29,10 @@ namespace DeviceConfig
         /// CanContinue stays false and DeviceFreeByteSize stays 0 until they are set.
         /// </summary>
         public SyncSession(ulong totalByteSize)
-        { UploadedItemsData = new Dictionary<WelteVio.Media.TracksSectionType, uint>() { { WelteVio.Media.TracksSectionType.Music, 0 }, { WelteVio.Media.TracksSectionType.Voiceovers, 0 }, { WelteVio.Media.TracksSectionType.Audiobooks, 0 },
-            { WelteVio.Media.TracksSectionType.TVShows, 0 }, { WelteVio.Media.TracksSectionType.Podcasts, 0 }, { WelteVio.Media.TracksSectionType.Ringtones, 0 }, { WelteVio.Media.TracksSectionType.Videos, 0 }, { WelteVio.Media.TracksSectionType.VoiceMemos, 0 }, { WelteVio.Media.TracksSectionType.RemoteVideos, 0 }, { WelteVio.Media.TracksSectionType.MusicVideos, 0 }
+        { UploadedItemsData = new Dictionary<WelteVio.Media.TracksSectionType, uint>() { { WelteVio.Media.TracksSectionType.Audio, 0 }, { WelteVio.Media.TracksSectionType.Voiceovers, 0 }, { WelteVio.Media.TracksSectionType.Audiobook, 0 },
+            { WelteVio.Media.TracksSectionType.TVShow, 0 }, { WelteVio.Media.TracksSectionType.Podcast, 0 }, { WelteVio.Media.TracksSectionType.Ringtone, 0 }, { WelteVio.Media.TracksSectionType.Video, 0 }, { WelteVio.Media.TracksSectionType.VoiceMemo, 0 }, { WelteVio.Media.TracksSectionType.RemoteVideos, 0 }, { WelteVio.Media.TracksSectionType.MusicVideos, 0 }
         }; DeviceTotalByteSize = totalByteSize;
-            SessionState = SyncSessionState.Idle;
+            SessionState = App.Collections.SyncStatus.Idle;
             SyncTerminatedByWrongHash = false; UploadFailed = false;
             // Item numbering is one-based, so the first item processed is number 1.
             SyncCanceled = false; ProcessingItemNumber = 1;
@@ -40,15 +40,15 @@ namespace DeviceConfig
 
             WrottenBytesCount = 0;
         }
-        public SyncSessionState SessionState { get { return sessionState; } set { sessionState = value; } } public bool SyncCanceled { get { return syncCanceled; } set { syncCanceled = value; } } public bool UploadFailed { get { return uploadFailed; } set { uploadFailed = value; } } public bool SyncTerminatedByWrongHash { get { return syncTerminatedByWrongHash; } set { syncTerminatedByWrongHash = value; } }
+        public App.Collections.SyncStatus SessionState { get { return sessionState; } set { sessionState = value; } } public bool SyncCanceled { get { return syncCanceled; } set { syncCanceled = value; } } public bool UploadFailed { get { return uploadFailed; } set { uploadFailed = value; } } public bool SyncTerminatedByWrongHash { get { return syncTerminatedByWrongHash; } set { syncTerminatedByWrongHash = value; } }
         public bool CanContinue { get { return canContinue; } set { canContinue = value; } } public uint UploadedItemsCount { get { return uploadedItemsCount; } set { uploadedItemsCount = value; } }
 
-        public uint ProcessingItemNumber { get { return processingItemNumber; } set { processingItemNumber = value; } } public uint TotalItemsCount { get { return totalItemsCount; } set { totalItemsCount = value; } } public string CurrentProcessedItemName { get { return currentProcessedItemName; } set { currentProcessedItemName = value; } } public ItemSectionType CurrentProcessedSectionType { get { return currentProcessedSectionType; } set { currentProcessedSectionType = value; } } public ulong WrottenBytesCount { get { return wrottenBytesCount; } set { wrottenBytesCount = value; } }
+        public uint ProcessingItemNumber { get { return processingItemNumber; } set { processingItemNumber = value; } } public uint TotalItemsCount { get { return totalItemsCount; } set { totalItemsCount = value; } } public string CurrentProcessedItemName { get { return currentProcessedItemName; } set { currentProcessedItemName = value; } } public WelteVio.Media.TracksSectionType CurrentProcessedSectionType { get { return currentProcessedSectionType; } set { currentProcessedSectionType = value; } } public ulong WrottenBytesCount { get { return wrottenBytesCount; } set { wrottenBytesCount = value; } }
 
 
         public ulong RemainingBytesToUpload { get { return remainingBytesToUpload; } set { remainingBytesToUpload = value; } } public ulong DeviceTotalByteSize { get { return deviceTotalByteSize; } set { deviceTotalByteSize = value; } } public ulong DeviceFreeByteSize { get { return deviceFreeByteSize; } set { deviceFreeByteSize = value; } }
 
-        public SyncedDataKind SyncedDatasType { get { return syncedDatasType; } set { syncedDatasType = value; } }
+        public WelteVio.Media.TracksSectionType SyncedDatasType { get { return syncedDatasType; } set { syncedDatasType = value; } }
 
 
         public byte[] CurrentItemArtwork { get { return currentItemArtwork; } set { currentItemArtwork = value; } } public bool IsNewArtwork { get { return isNewArtwork; } set { isNewArtwork = value; } } public Dictionary<WelteVio.Media.TracksSectionType, uint> UploadedItemsData { get { return uploadedItemsData; } set { uploadedItemsData = value; } }

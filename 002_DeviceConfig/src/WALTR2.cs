@@ -148,7 +148,7 @@ namespace DeviceConfig
     }
     
     [System.Xml.Serialization.XmlRootAttribute("ClassicDeviceList")]
-    public class ClassicDeviceList : System.Collections.Generic.List<ClassicDeviceInfo> {
+    public class ClassicDeviceList : System.Collections.Generic.List<DeviceInfo> {
     }
     
     /// <summary>
@@ -158,16 +158,16 @@ namespace DeviceConfig
     [System.Xml.Serialization.XmlRootAttribute("PSData")]
     public class DeviceStore
     {
-        private ClassicDevicesContainer classicDevicesDataField;
+        private ClassicDeviceList classicDevicesDataField;
         
-        private DevicesContainer devicesDataField;
+        private DeviceInfoList devicesDataField;
         
         private static DeviceStore _instance;
         
         private static Common.Core.Serialization.SettingsSaverBase _settingsSaver;
         
         [System.Xml.Serialization.XmlElementAttribute("ClassicDevicesData")]
-        public ClassicDevicesContainer ClassicDevicesData {
+        public ClassicDeviceList ClassicDevicesData {
             get {
                 return this.classicDevicesDataField;
             }
@@ -177,7 +177,7 @@ namespace DeviceConfig
         }
         
         [System.Xml.Serialization.XmlElementAttribute("DevicesData")]
-        public DevicesContainer DevicesData {
+        public DeviceInfoList DevicesData {
             get {
                 return this.devicesDataField;
             }

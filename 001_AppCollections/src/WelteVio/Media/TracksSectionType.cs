@@ -17,5 +17,8 @@ namespace WelteVio.Media {
 		Ringtone          = 10,
 		ItunesU           = 11,
 		VoiceMemo         = 12,
+		Voiceovers        = 13,
+		RemoteVideos      = 14,
+		MusicVideos       = 15,
 	}
 }

@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Input;
+
+namespace WALTR.CommonTypes
+{
+    /// <summary>
+    /// Runs the action it was made with; it can always run.
+    /// </summary>
+    public class DelegateCommand : ICommand {
+        private readonly Action _execute;
+
+        public DelegateCommand(Action execute) {
+            _execute = execute;
+        }
+
+        public event EventHandler CanExecuteChanged { add { } remove { } }
+
+        public bool CanExecute(object parameter) {
+            return true;
+        }
+
+        public void Execute(object parameter) {
+            _execute();
+        }
+    }
+}
