@@ -40,7 +40,7 @@ namespace Tests
         {
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "DeviceStore.xml"),
-                "<PSData><DevicesData><DeviceInfo><UDID>u1</UDID></DeviceInfo></DevicesData></PSData>");
+                "<PSData><DevicesData><UDID>u1</UDID></DevicesData></PSData>");
             Assert.True(Assert.Single(DeviceStore.Load(new XmlSettingsSaver(folder)).DevicesData).EnableAcr);
         }
 
