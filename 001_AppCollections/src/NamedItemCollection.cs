@@ -28,7 +28,7 @@ namespace App.Collections
             {
                 if (this[i].IsActive)
                 {
-                    returnValue = (INamedItem)this[i];
+                    returnValue = this[i];
                     break;
                 }
             }
